@@ -495,7 +495,7 @@ namespace WcfServiceApplication
         {
             // Array index equals slot number. The entries run in the same alphabetical order as
             // the accessors and the switches.
-            global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo[] info = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo[9];
+            global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo[] info = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo[Account.OpenAccessEnhancedSlotCount];
             info[0] = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo(typeof(Account).GetField("_adress", BindingFlags.Instance | BindingFlags.NonPublic), false, true, false, "Adress");
             info[1] = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo(typeof(Account).GetField("_city", BindingFlags.Instance | BindingFlags.NonPublic), false, true, false, "City");
             info[2] = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo(typeof(Account).GetField("_country", BindingFlags.Instance | BindingFlags.NonPublic), false, true, false, "Country");
@@ -518,7 +518,7 @@ namespace WcfServiceApplication
         public static int OpenAccessEnhancedGetManagedFieldCount()
         {
             // Total managed fields: 9 own + 0 inherited = 9.
-            return 9 + Account.OpenAccessEnhancedInheritedFieldCount;
+            return Account.OpenAccessEnhancedSlotCount + Account.OpenAccessEnhancedInheritedFieldCount;
         }
 
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
