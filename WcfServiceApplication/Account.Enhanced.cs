@@ -24,35 +24,35 @@ namespace WcfServiceApplication
         {
             // With no state manager attached the object is treated as transient, so this and the
             // other status queries below answer false or null.
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return false;
             return this.OpenAccessEnhancedStateManager.IsPersistent(this);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public bool OpenAccessEnhancedIsTransactional()
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return false;
             return this.OpenAccessEnhancedStateManager.IsTransactional(this);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public bool OpenAccessEnhancedIsNew()
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return false;
             return this.OpenAccessEnhancedStateManager.IsNew(this);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public bool OpenAccessEnhancedIsDirty(string fieldName)
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return false;
             return this.OpenAccessEnhancedStateManager.IsDirty(this, fieldName);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public bool OpenAccessEnhancedIsDeleted()
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return false;
             return this.OpenAccessEnhancedStateManager.IsDeleted(this);
         }
@@ -61,21 +61,21 @@ namespace WcfServiceApplication
         {
             // Without a state manager there is nothing to track dirtiness, so the call is silently
             // ignored.
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return;
             this.OpenAccessEnhancedStateManager.MakeDirty(this, fieldName);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public global::Telerik.OpenAccess.SPI.IPersistenceManager OpenAccessEnhancedGetPersistenceManager()
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return null;
             return this.OpenAccessEnhancedStateManager.GetPersistenceManager(this);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public global::Telerik.OpenAccess.IObjectId OpenAccessEnhancedGetObjectId()
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return null;
             return this.OpenAccessEnhancedStateManager.GetObjectId(this);
         }
@@ -450,14 +450,14 @@ namespace WcfServiceApplication
         public virtual void OpenAccessEnhancedPreSerialize()
         {
             // With no manager attached there is no state to prepare before serialization.
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return;
             this.OpenAccessEnhancedStateManager.PreSerialize(this);
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public virtual void OpenAccessEnhancedReplaceFlags()
         {
-            if ((object)this.OpenAccessEnhancedStateManager == null)
+            if (this.OpenAccessEnhancedStateManager == null)
                 return;
             // The flags are refreshed from the manager. This decides whether the accessors above
             // route through it.
