@@ -506,12 +506,9 @@ namespace WcfServiceApplication
             info[6] = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo(typeof(Account).GetField("_phone", BindingFlags.Instance | BindingFlags.NonPublic), false, true, false, "Phone");
             info[7] = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo(typeof(Account).GetField("_web", BindingFlags.Instance | BindingFlags.NonPublic), false, true, false, "Web");
             info[8] = new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegistryFieldInfo(typeof(Account).GetField("_zip", BindingFlags.Instance | BindingFlags.NonPublic), false, true, false, "Zip");
-            // Left as the default (null) because Account has no persistent supertype.
-            global::System.Type superType = default(global::System.Type);
             // The identity type is IntIdentity, a single integer key, which matches the int field
-            // _id.
-            global::System.Type type = typeof(global::Telerik.OpenAccess.RT.OID.IntIdentity);
-            global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(Account), type, info, superType, new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.CreateInstance(Account.OpenAccessEnhancedCreateInstance));
+            // _id. The supertype is null because Account has no persistent supertype.
+            global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(Account), typeof(global::Telerik.OpenAccess.RT.OID.IntIdentity), info, null, new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.CreateInstance(Account.OpenAccessEnhancedCreateInstance));
             global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterAssembly(typeof(Account));
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -533,8 +530,7 @@ namespace WcfServiceApplication
         public virtual void OpenAccessEnhancedCopyKeyFieldsFromObjectId(global::Telerik.OpenAccess.IObjectId id)
         {
             // The cast throws InvalidCastException if the id is not an IntIdentity.
-            global::Telerik.OpenAccess.RT.OID.IntIdentity tid = (global::Telerik.OpenAccess.RT.OID.IntIdentity)id;
-            this._id = tid.getKey();
+            this._id = ((global::Telerik.OpenAccess.RT.OID.IntIdentity)id).getKey();
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public virtual global::Telerik.OpenAccess.IObjectId OpenAccessEnhancedNewObjectIdInstance()

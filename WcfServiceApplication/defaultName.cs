@@ -49,8 +49,7 @@ public class defaultName : OpenAccessContext, IdefaultNameUnitOfWork
         /// </summary>
         public static BackendConfiguration GetBackendConfiguration()
         {
-                BackendConfiguration backend = new BackendConfiguration();
-                return backend;
+                return new BackendConfiguration();
         }
 
         /// <summary>
