@@ -352,8 +352,8 @@ namespace WcfServiceApplication
         }
 
         /// <summary>
-        /// Equals the number of persistent fields declared here. It must agree with
-        /// OpenAccessEnhancedGetManagedFieldCount and the registry array length.
+        /// Equals the number of persistent fields declared here. The registry array takes its length
+        /// from it, and OpenAccessEnhancedGetManagedFieldCount its count.
         /// </summary>
         private static readonly int OpenAccessEnhancedSlotCount = 9;
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
